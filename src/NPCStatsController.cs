@@ -1,0 +1,5 @@
+using UnityEngine; //unity
+
+public class NPCStatsController : MonoBehaviour
+{
+}
