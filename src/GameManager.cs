@@ -7,11 +7,10 @@ public class GameManager : MonoBehaviour
     public static GameManager instance;
     public MatchSetings matchSetings;//custom class
     public Dictionary<string, NPCStatsController> npcregister = new Dictionary<string, NPCStatsController>();
+    int npcsRegistered = 0; //only grows, so a name is never handed out twice
     public void AddNewNPC(NPCStatsController npcStatController)
     {
-        // The name is built from the current count, so after a RemoveNPC a later NPC can get a
-        // name already in the register, and Add then throws on the duplicate key.
-        npcStatController.name = "NPC_" + npcregister.Count;
+        npcStatController.name = "NPC_" + npcsRegistered++;
         Debug.Log("Registered New NPC named " + npcStatController.name);       
         npcregister.Add(npcStatController.name, npcStatController);
     }

@@ -21,7 +21,7 @@ public class GameManagerTests
     public void NPCsAreNamedFoundAndRemoved()
     {
         GameManager gameManager = new GameManager();
-        NPCStatsController first = new NPCStatsController(), second = new NPCStatsController();
+        NPCStatsController first = new NPCStatsController(), second = new NPCStatsController(), third = new NPCStatsController();
         gameManager.AddNewNPC(first);
         gameManager.AddNewNPC(second);
         Assert.Equal(("NPC_0", "NPC_1"), (first.name, second.name));
@@ -29,6 +29,8 @@ public class GameManagerTests
         Assert.Same(second, gameManager.GetNPC("NPC_1"));
         gameManager.RemoveNPC("NPC_0");
         Assert.Throws<KeyNotFoundException>(() => gameManager.GetNPC("NPC_0"));
+        gameManager.AddNewNPC(third); //a name not yet used
+        Assert.Same(third, gameManager.GetNPC("NPC_2"));
     }
 
     [Fact]
